@@ -127,6 +127,34 @@ namespace DllNoticeViewMan
         private CustomVScrollEx ScrollBarTextV;
         #endregion
 
+        public NoticeViewMan()
+        {
+            InitializeComponent();
+
+            m_CommonLanguage = CommonLib.Language.GetInstance();
+            m_DataCenter = DataCenter.GetInstance();
+
+            m_SelectedGroupUID = new List<Guid>();
+            m_NewSelectedGroupUID = new List<Guid>();
+            m_NewAnnouncementInfoList = new List<AnnouncementInfo>();
+
+            m_selDate = DateTime.Now;
+            m_NoticeListType = NOTICE_LIST_TYPE.DAY;
+
+            CalForm = new CalendarForm();
+            CalForm.m_calendar.CalendarEvent += new EventHandler(m_calendar_CalendarEvent);
+            CalForm.ResShowCalendar = m_calendar_ResShowCalendar;
+
+            StatusForm = new StatusPopup();
+            StatusForm.StatusLevelSelected += new StatusLevelHandler(StatusForm_StatusLevelSelected);
+
+            this.TxtContents.KeyPress += new KeyPressEventHandler(this.TxtContents_KeyPress);
+            this.TxtContents.KeyUp += new KeyEventHandler(this.TxtContents_KeyUp);
+            this.TxtContents.MouseWheel += new MouseEventHandler(this.TxtContents_MouseWheel);
+
+            SetADDForm();
+        }
+
         private void m_calendar_CalendarEvent(object sender, EventArgs e)
         {
             string date = (string)sender;

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using CommonLib.Control.AnnouncementInfo;
+using AnnouncementObject = CommonLib.Control.AnnouncementInfo.AnnouncementObject;
 using DllNoticeViewMan.Properties;
 
 namespace DllNoticeViewMan.CustomControl
