@@ -1063,7 +1063,7 @@ namespace DllNoticeViewMan
         {
             for (int i = 0; i < this.PanNoticeList.Controls.Count; i++)
             {
-                this.PanNoticeList.Controls[i].Width = this.NoticeListContainer.Width - 6;
+                this.PanNoticeList.Controls[i].Width = this.NoticeListContainer.Width - 4;
             }
 
             if (this.PanNoticeList.Height - this.NoticeListContainer.Height > 0)
@@ -1087,7 +1087,7 @@ namespace DllNoticeViewMan
         {
             for (int i = 0; i < this.PanNoticeList.Controls.Count; i++)
             {
-                this.PanNoticeList.Controls[i].Width = this.NoticeListContainer.Width - 6;
+                this.PanNoticeList.Controls[i].Width = this.NoticeListContainer.Width - 4;
             }
         }
         private void PanNoticeList_Resize(object sender, EventArgs e)

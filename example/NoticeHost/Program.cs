@@ -25,7 +25,6 @@ namespace NoticeHost
                 window.StartPosition = FormStartPosition.Manual;
                 window.FormClosed += (s, e) =>
                 {
-                    window.StopService();
                     if (--open == 0)
                         Application.ExitThread();
                 };
@@ -50,6 +49,7 @@ namespace NoticeHost
             INoticeInput input = new INoticeInput(window, MAN_TYPE.MSG_ARS);
             server.AcceptInput(input);
             window.AcceptInput(server.GetInput(input));
+            window.FormClosed += (s, e) => window.StopService();
             window.StartService();
             server.Login(input, user);
             return window;

@@ -76,8 +76,7 @@ namespace DllNoticeViewMan.CustomControl
                 // earlier text.
                 DateTime localTime = NoticeViewMan.ConvertUnixTimeMiliSecondsToLocalDateTime(announcementObject.m_nLastUpdate * 1000);
                 DateLbl.Text = localTime.ToString("MM'/'dd");
-                // "hh" is a 12-hour clock with no AM/PM marker, so 14:05 shows as "02:05".
-                TimeLbl.Text = localTime.ToString("hh:mm");
+                TimeLbl.Text = localTime.ToString("HH:mm");
             }
             
             DescLbl.Text = announcementObject.m_strDescription;

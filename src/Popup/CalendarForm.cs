@@ -159,9 +159,6 @@ namespace DllNoticeViewMan.Popup
                 {
                     this.Hide();
                 }
-                // For WM_ACTIVATE the base handler runs here and again below, so the message is
-                // processed twice.
-                base.WndProc(ref m);
             }
             base.WndProc(ref m);
         }
