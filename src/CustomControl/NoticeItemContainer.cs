@@ -89,6 +89,9 @@ namespace DllNoticeViewMan.CustomControl
             {
                 _isSelected = value;
                 ItemList.Visible = value;
+                // An opened notice has been read.
+                if (value)
+                    NewMark.Visible = false;
                 FitHeight();
             }
         }

@@ -24,7 +24,7 @@ namespace CommonLib
             if (textBox == null)
                 return false;
             lpMinPos = IntPtr.Zero;
-            lpMaxPos = new IntPtr(textBox.GetLineFromCharIndex(textBox.TextLength));
+            lpMaxPos = new IntPtr(Math.Max(0, textBox.Lines.Length - 1));
             return true;
         }
     }

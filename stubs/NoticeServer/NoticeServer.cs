@@ -187,9 +187,11 @@ namespace NoticeServer
                     m_lstNotice.Insert(0, notice);
             }
 
-            notice.m_ltAnnouncementObj.RemoveAll(o => o.m_nAuthorUUID == user.Uuid);
+            int index = notice.m_ltAnnouncementObj.FindIndex(o => o.m_nAuthorUUID == user.Uuid);
             if (command == REQ_TYPE.REQ_TYPE_ANNOUNCEMENT_DELETE)
             {
+                if (index >= 0)
+                    notice.m_ltAnnouncementObj.RemoveAt(index);
                 if (notice.m_ltAnnouncementObj.Count == 0)
                     m_lstNotice.Remove(notice);
                 return notice;
@@ -199,7 +201,10 @@ namespace NoticeServer
             entry.m_nAuthorUUID = user.Uuid;
             entry.m_strAuthorID = user.Name;
             entry.m_nLastUpdate = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
-            notice.m_ltAnnouncementObj.Add(entry);
+            if (index >= 0)
+                notice.m_ltAnnouncementObj[index] = entry;
+            else
+                notice.m_ltAnnouncementObj.Add(entry);
             notice.m_strAnnouncementTitle = info.m_strAnnouncementTitle;
             notice.m_AnnouncementGroup.m_ltUserGroupUUID = new List<Guid>(info.m_AnnouncementGroup.m_ltUserGroupUUID);
             return notice;

@@ -107,6 +107,23 @@ namespace DllNoticeViewMan.Tests
             return Field<FlowLayoutPanel>(window, "PanNoticeList").Controls.Cast<NoticeItemContainer>().ToArray();
         }
 
+        /// <summary>Clicks the control as the mouse does.</summary>
+        public static void Click(Control control)
+        {
+            Call(control, "OnClick", EventArgs.Empty);
+            Settle(100);
+        }
+
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
+        }
+
+        public static NoticeItem[] Items(NoticeItemContainer container)
+        {
+            return container.Controls.Find("NoticeItem", true).Cast<NoticeItem>().ToArray();
+        }
+
         public static string TitleOf(NoticeItemContainer container)
         {
             return container.Controls.Find("TitleLbl", true)[0].Text;
