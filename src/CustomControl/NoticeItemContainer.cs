@@ -25,7 +25,7 @@ namespace DllNoticeViewMan.CustomControl
         private Panel TitlePan;
         private Label NoLbl;
         private Label TitleLbl;
-        private Label DateLbl;
+        private Label NoticeDateLbl;
         private Label NewMark;
         private FlowLayoutPanel ItemList;
 
@@ -44,8 +44,8 @@ namespace DllNoticeViewMan.CustomControl
             {
                 _Announce = value;
                 TitleLbl.Text = value.m_strAnnouncementTitle;
-                DateLbl.Visible = m_NoticeListType == NOTICE_LIST_TYPE.NEW || m_NoticeListType == NOTICE_LIST_TYPE.SEARCH;
-                DateLbl.Text = DateTime.ParseExact(value.m_strAnnouncementDate, "yyyyMMdd", CultureInfo.InvariantCulture).ToString("yyyy.MM.dd");
+                NoticeDateLbl.Visible = m_NoticeListType == NOTICE_LIST_TYPE.NEW || m_NoticeListType == NOTICE_LIST_TYPE.SEARCH;
+                NoticeDateLbl.Text = DateTime.ParseExact(value.m_strAnnouncementDate, "yyyyMMdd", CultureInfo.InvariantCulture).ToString("yyyy.MM.dd");
 
                 while (ItemList.Controls.Count > 0)
                 {
@@ -147,7 +147,7 @@ namespace DllNoticeViewMan.CustomControl
             this.TitlePan = new Panel();
             this.NoLbl = new Label();
             this.TitleLbl = new Label();
-            this.DateLbl = new Label();
+            this.NoticeDateLbl = new Label();
             this.NewMark = new Label();
             this.ItemList = new FlowLayoutPanel();
             // 
@@ -156,7 +156,7 @@ namespace DllNoticeViewMan.CustomControl
             this.TitlePan.BackColor = Color.FromArgb(217, 217, 217);
             this.TitlePan.Controls.Add(this.TitleLbl);
             this.TitlePan.Controls.Add(this.NewMark);
-            this.TitlePan.Controls.Add(this.DateLbl);
+            this.TitlePan.Controls.Add(this.NoticeDateLbl);
             this.TitlePan.Controls.Add(this.NoLbl);
             this.TitlePan.Cursor = Cursors.Hand;
             this.TitlePan.Dock = DockStyle.Top;
@@ -184,16 +184,16 @@ namespace DllNoticeViewMan.CustomControl
             this.TitleLbl.TextAlign = ContentAlignment.MiddleLeft;
             this.TitleLbl.Click += new EventHandler(this.Title_Click);
             // 
-            // DateLbl
+            // NoticeDateLbl
             // 
-            this.DateLbl.Dock = DockStyle.Right;
-            this.DateLbl.Font = new Font("Tahoma", 8F);
-            this.DateLbl.ForeColor = Color.FromArgb(93, 93, 93);
-            this.DateLbl.Name = "DateLbl";
-            this.DateLbl.TextAlign = ContentAlignment.MiddleRight;
-            this.DateLbl.Visible = false;
-            this.DateLbl.Width = 70;
-            this.DateLbl.Click += new EventHandler(this.Title_Click);
+            this.NoticeDateLbl.Dock = DockStyle.Right;
+            this.NoticeDateLbl.Font = new Font("Tahoma", 8F);
+            this.NoticeDateLbl.ForeColor = Color.FromArgb(93, 93, 93);
+            this.NoticeDateLbl.Name = "NoticeDateLbl";
+            this.NoticeDateLbl.TextAlign = ContentAlignment.MiddleRight;
+            this.NoticeDateLbl.Visible = false;
+            this.NoticeDateLbl.Width = 70;
+            this.NoticeDateLbl.Click += new EventHandler(this.Title_Click);
             // 
             // NewMark
             // 
