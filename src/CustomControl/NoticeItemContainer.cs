@@ -224,6 +224,7 @@ namespace DllNoticeViewMan.CustomControl
             this.Controls.Add(this.ItemList);
             this.Controls.Add(this.TitlePan);
             this.Font = new Font("Tahoma", 9F);
+            this.ForeColor = Color.FromArgb(19, 19, 19);
             this.Name = "NoticeItemContainer";
             this.Size = new Size(240, TITLE_HEIGHT);
         }

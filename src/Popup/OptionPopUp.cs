@@ -346,6 +346,10 @@ namespace DllNoticeViewMan.Popup
 
 		private void lblAlert_VisibleChanged(object sender, System.EventArgs e)
 		{
+			// Mono raises this for the constructor's hiding too, before the form is shown; .NET
+			// does not, and the size must stay the designer's until then.
+			if (!this.Visible) return;
+
 			if (lblAlert.Visible)
 			{
 				this.FormBottom.Height = 64;
