@@ -41,8 +41,8 @@ namespace CommonCustomControlLib
             foreach (Button button in new[] { CloseButton, MaximizeButton, RestoreButton, MinimizeButton })
             {
                 button.Size = new Size(21, 19);
-                button.FlatStyle = FlatStyle.Flat;
                 button.ForeColor = Color.White;
+                button.BackColor = Color.FromArgb(64, 64, 64);
                 button.BackgroundImageLayout = ImageLayout.Center;
                 FormHeader.Controls.Add(button);
             }
