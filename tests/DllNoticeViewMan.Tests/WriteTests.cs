@@ -139,7 +139,7 @@ namespace DllNoticeViewMan.Tests
                 Field<CustomButtonEx>(alice, "BtnAdd").PerformClick();
                 Dialog<OptionPopUp>(() => Field<CustomButtonEx>(alice, "BtnGroup").PerformClick(), popup =>
                 {
-                    Assert.Equal(322, popup.ClientSize.Height);
+                    Assert.Equal(322, popup.Height);
                     CustomCheckBoxEx[] options = popup.Controls.Find("Option0", true).Concat(popup.Controls.Find("Option1", true)).Cast<CustomCheckBoxEx>().ToArray();
                     Assert.Equal(new[] { "Operators", "Managers" }, options.Select(o => o.Text));
                     Assert.True(options[0].Checked && !options[0].Enabled);
