@@ -1061,6 +1061,8 @@ namespace DllNoticeViewMan
 
         private void NoticeListContainer_Resize(object sender, EventArgs e)
         {
+            // An entry and its 1 px side margins fill the list's width (Width - 2) exactly;
+            // otherwise Mono's auto-size and the list's SetBounds resize each other without end.
             for (int i = 0; i < this.PanNoticeList.Controls.Count; i++)
             {
                 this.PanNoticeList.Controls[i].Width = this.NoticeListContainer.Width - 4;
