@@ -307,7 +307,7 @@ namespace DllNoticeViewMan
 
                         if (m_OpenedAnnouncementIndex >= 0)
                         {
-                            int height = (this.PanNoticeList.Controls.Count - m_OpenedAnnouncementIndex) * 25;
+                            int height = (this.PanNoticeList.Controls.Count - 1 - m_OpenedAnnouncementIndex) * 25;
                             ScrollBarV.Value = height;
                             this.PanNoticeList.SetBounds(0, -height, this.NoticeListContainer.Width - 2, this.PanNoticeList.Height);
                         }

@@ -79,6 +79,15 @@ namespace DllNoticeViewMan.Tests
                 Assert.Equal(DateTime.Now.AddDays(-1).ToString("yyyy.MM.dd"), Field<Label>(alice, "LblSelDate").Text);
                 Assert.True(Notices(alice)[0].isSelected);
                 Assert.True(Field<CustomButtonEx>(alice, "BtnAdd").Enabled);
+
+                // on a day of two, the list scrolls so that the opened notice's title is at the top
+                Search(alice, "needle");
+                Pump(() => Notices(alice).Length == 2);
+                Click(Find<Label>(Notices(alice).Single(c => TitleOf(c) == "Today"), "TitleLbl"));
+                Pump(() => Notices(alice).Length == 2);
+                NoticeItemContainer opened = Notices(alice).Single(c => TitleOf(c) == "Today");
+                Assert.True(opened.isSelected);
+                Assert.InRange(Field<FlowLayoutPanel>(alice, "PanNoticeList").Top + opened.Top, 0, 10);
             }
         }
 
