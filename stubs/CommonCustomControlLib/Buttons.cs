@@ -49,7 +49,7 @@ namespace CommonCustomControlLib
 
     public class CustomTextButton : Button
     {
-        public enum MenuButtonState { Normal, Hover, Pressed, Disabled }
+        public enum MenuButtonState { Normal }
     }
 
     public class CustomTextButtonEx : CustomTextButton
