@@ -21,6 +21,8 @@ namespace DllNoticeViewMan.Popup
         private static readonly Color DAY_COLOR = Color.White;
         private static readonly Color NOTICE_DAY_COLOR = Color.FromArgb(190, 220, 255);
         private static readonly Color NEW_NOTICE_FORE_COLOR = Color.FromArgb(250, 135, 0);
+        private static readonly Font DAY_FONT = new Font("Tahoma", 8F);
+        private static readonly Font BOLD_FONT = new Font("Tahoma", 8F, FontStyle.Bold);
 
         public Label label_SUN, label_MON, label_TUE, label_WED, label_THU, label_FRI, label_SAT;
         public CustomComboBox combo_Year1;
@@ -80,7 +82,7 @@ namespace DllNoticeViewMan.Popup
                 m_lblDays[i].Text = inMonth ? day.ToString() : "";
                 m_lblDays[i].BackColor = inMonth ? DAY_COLOR : Color.Transparent;
                 m_lblDays[i].ForeColor = Color.FromArgb(19, 19, 19);
-                m_lblDays[i].Font = new Font("Tahoma", 8F);
+                m_lblDays[i].Font = DAY_FONT;
             }
             MarkSelectedDate();
         }
@@ -106,7 +108,7 @@ namespace DllNoticeViewMan.Popup
                 if (label != null)
                 {
                     label.ForeColor = NEW_NOTICE_FORE_COLOR;
-                    label.Font = new Font("Tahoma", 8F, FontStyle.Bold);
+                    label.Font = BOLD_FONT;
                 }
             }
         }
@@ -201,7 +203,7 @@ namespace DllNoticeViewMan.Popup
             for (int i = 0; i < 7; i++)
             {
                 headers[i] = new Label();
-                headers[i].Font = new Font("Tahoma", 8F, FontStyle.Bold);
+                headers[i].Font = BOLD_FONT;
                 headers[i].ForeColor = Color.White;
                 headers[i].Location = new Point(i * 37, 28);
                 headers[i].Size = new Size(36, 16);
