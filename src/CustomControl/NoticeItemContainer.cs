@@ -13,7 +13,7 @@ namespace DllNoticeViewMan.CustomControl
     /// </summary>
     public class NoticeItemContainer : UserControl
     {
-        private const int TITLE_HEIGHT = 25;
+        private const int TITLE_HEIGHT = 22;
 
         public NOTICE_LIST_TYPE m_NoticeListType;
         public Guid m_nUserUID;

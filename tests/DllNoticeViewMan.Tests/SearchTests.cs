@@ -80,14 +80,18 @@ namespace DllNoticeViewMan.Tests
                 Assert.True(Notices(alice)[0].isSelected);
                 Assert.True(Field<CustomButtonEx>(alice, "BtnAdd").Enabled);
 
-                // on a day of two, the list scrolls so that the opened notice's title is at the top
+                // with six notices above it on its day, the list scrolls so that the opened notice's title is at the top
+                Field<CustomButtonEx>(alice, "BtnToday").PerformClick();
+                Pump(() => Notices(alice).Length == 2);
+                for (int i = 1; i <= 5; i++)
+                    Write(alice, "Later " + i, "text");
                 Search(alice, "needle");
                 Pump(() => Notices(alice).Length == 2);
                 Click(Find<Label>(Notices(alice).Single(c => TitleOf(c) == "Today"), "TitleLbl"));
-                Pump(() => Notices(alice).Length == 2);
+                Pump(() => Notices(alice).Length == 7);
                 NoticeItemContainer opened = Notices(alice).Single(c => TitleOf(c) == "Today");
                 Assert.True(opened.isSelected);
-                Assert.InRange(Field<FlowLayoutPanel>(alice, "PanNoticeList").Top + opened.Top, 0, 10);
+                Assert.InRange(Field<FlowLayoutPanel>(alice, "PanNoticeList").Top + opened.Top, 0, 1);
             }
         }
 

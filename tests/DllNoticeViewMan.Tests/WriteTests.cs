@@ -193,10 +193,10 @@ namespace DllNoticeViewMan.Tests
                 NoticeItemContainer one = Notices(bob)[0], two = Notices(bob)[1];
                 Click(Find<Label>(one, "TitleLbl"));
                 Assert.True(one.isSelected);
-                Assert.True(one.Height > 25);
+                Assert.True(one.Height > 22);
                 Click(Find<Label>(two, "TitleLbl"));
                 Assert.False(one.isSelected);
-                Assert.Equal(25, one.Height);
+                Assert.Equal(22, one.Height);
                 Assert.False(Find<PictureBox>(bob, "btnNewNumer").Visible);
                 Assert.False(Find<Label>(two, "NewMark").Visible);
             }
