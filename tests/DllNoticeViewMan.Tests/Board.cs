@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using CommonLib.Control;
@@ -32,8 +33,14 @@ namespace DllNoticeViewMan.Tests
             NoticeViewMan window = NoticeHost.Program.Open(Server, Server.FindUser(user));
             window.Show();
             Pump(() => Field<Label>(window, "LblSelDate").Text == DateTime.Now.ToString("yyyy.MM.dd"));
-            Settle();
+            WaitForList(window);
             return window;
+        }
+
+        /// <summary>Runs the UI thread's messages until the answer for the day's list has arrived and the list shows.</summary>
+        public static void WaitForList(NoticeViewMan window)
+        {
+            Pump(() => Field<FlowLayoutPanel>(window, "PanNoticeList").Visible);
         }
 
         public void Dispose()
@@ -66,25 +73,35 @@ namespace DllNoticeViewMan.Tests
             }
         }
 
-        /// <summary>Runs the action; while a form of type T is shown, hands it to onShown once.</summary>
+        /// <summary>Runs the action and waits until a form of type T shows; hands it to onShown once.</summary>
         public static void Dialog<T>(Action action, Action<T> onShown) where T : Form
         {
             bool handled = false;
+            Exception failure = null;
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
                 if (form == null || handled) return;
                 handled = true;
-                onShown(form);
+                try { onShown(form); }
+                catch (Exception ex) { failure = ex; form.Close(); }
             };
             timer.Start();
-            action();
-            Settle();
-            timer.Stop();
+            try
+            {
+                action();
+                Pump(() => handled);
+            }
+            finally
+            {
+                timer.Stop();
+            }
+            if (failure != null)
+                ExceptionDispatchInfo.Capture(failure).Throw();
         }
 
-        /// <summary>Runs the action and returns the message of the box it shows (closing it), or null.</summary>
+        /// <summary>Runs the action and returns the message of the box it shows, closing it.</summary>
         public static string Warning(Action action)
         {
             string message = null;
@@ -137,7 +154,8 @@ namespace DllNoticeViewMan.Tests
             return info;
         }
 
-        /// <summary>Writes a notice through the insert form as a user does, and waits for it to be listed.</summary>
+        /// <summary>Writes a notice through the insert form as a user does, and waits for it to be listed
+        /// and for its own event, which clears the saved notice's ID.</summary>
         public static void Write(NoticeViewMan window, string title, string text)
         {
             int count = Notices(window).Length;
@@ -145,8 +163,7 @@ namespace DllNoticeViewMan.Tests
             Field<TextBox>(window, "TxtTitle").Text = title;
             Field<TextBox>(window, "TxtContents").Text = text;
             Field<CommonCustomControlLib.CustomTextButtonEx>(window, "BtnSave").PerformClick();
-            Pump(() => Notices(window).Length > count);
-            Settle();
+            Pump(() => Notices(window).Length > count && Field<Guid>(window, "m_SaveAnnouncementID") == Guid.Empty);
         }
     }
 }

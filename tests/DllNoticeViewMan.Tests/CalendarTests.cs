@@ -27,7 +27,7 @@ namespace DllNoticeViewMan.Tests
             NoticeViewMan bob = board.Open("bob");
             Write(alice, "Today's", "text");
             Field<CustomButtonEx>(bob, Other < DateTime.Now ? "BtnPrevious" : "BtnNext").PerformClick();
-            Settle();
+            WaitForList(bob);
             Write(bob, "Other day's", "text");
             CalendarForm calendar = Field<CalendarForm>(alice, "CalForm");
             Field<CustomButtonEx>(alice, "BtnCalendar").PerformClick();

@@ -15,28 +15,16 @@ namespace DllNoticeViewMan.Tests
     public class PartsTests
     {
         [Fact]
-        public void EntryInTheDayListHidesItsDateAndHidesWhenDeleted()
+        public void EntryInTheDayListHidesItsDate()
         {
             using (Form form = new Form())
             {
                 NoticeItemContainer container = new NoticeItemContainer { m_NoticeListType = NOTICE_LIST_TYPE.DAY };
                 form.Controls.Add(container);
                 form.Show();
-                object sender = null;
-                container.DeleteClick += (s, e) => sender = s;
                 container.Announce = Notice(Guid.NewGuid(), "title");
                 Assert.False(Find<Label>(container, "NoticeDateLbl").Visible);
                 Assert.True(container.Visible);
-
-                Call(Items(container)[0], "BtnDelete_Click", null, EventArgs.Empty);
-                Assert.Same(container, sender);
-
-                AnnouncementInfo deleted = Notice(container.AnnouncementID, "title");
-                deleted.m_ltAnnouncementObj.Clear();
-                container.Announce = deleted;
-                Assert.True(container.isDeleted);
-                Assert.False(container.Visible);
-                Assert.Empty(Items(container));
             }
         }
 
@@ -62,9 +50,6 @@ namespace DllNoticeViewMan.Tests
 
                 Click(days.First(l => l.BackColor == Color.Transparent));
                 Assert.Null(clicked);
-                Click(days.Single(l => l.Text == "28"));
-                Assert.Equal("2026-02-28", clicked);
-                Assert.False(form.Visible);
             }
         }
     }

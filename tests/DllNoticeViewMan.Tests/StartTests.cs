@@ -52,32 +52,33 @@ namespace DllNoticeViewMan.Tests
                 NoticeViewMan window = board.Open("alice");
                 Label date = Field<Label>(window, "LblSelDate");
                 Field<CustomButtonEx>(window, "BtnPrevious").PerformClick();
-                Settle();
+                WaitForList(window);
                 Assert.Equal(DateTime.Now.AddDays(-1).ToString("yyyy.MM.dd"), date.Text);
                 Write(window, "Yesterday's", "text");
 
                 Field<CustomButtonEx>(window, "BtnNext").PerformClick();
-                Settle();
+                WaitForList(window);
                 Assert.Equal(DateTime.Now.ToString("yyyy.MM.dd"), date.Text);
                 Assert.Empty(Notices(window));
 
                 Field<CustomButtonEx>(window, "BtnPrevious").PerformClick();
                 Pump(() => Notices(window).Length == 1);
                 Field<CustomButtonEx>(window, "BtnToday").PerformClick();
-                Settle();
+                WaitForList(window);
                 Assert.Equal(DateTime.Now.ToString("yyyy.MM.dd"), date.Text);
                 Assert.Empty(Notices(window));
             }
         }
 
         [Fact]
-        public void CloseStopsTheServiceAndItsMessageThread()
+        public void CloseDisposesTheWindowAndStopsTheService()
         {
             using (Board board = new Board())
             {
                 NoticeViewMan window = board.Open("alice");
+                Assert.Equal(SERVICE_STATUS.SERVICE_RUNNING, window.m_nStatus);
                 window.Close();
-                Assert.True(window.IsClosed);
+                Assert.True(window.IsDisposed);
                 Assert.Equal(SERVICE_STATUS.SERVICE_STOPPED, window.m_nStatus);
             }
         }
@@ -104,7 +105,7 @@ namespace DllNoticeViewMan.Tests
                     }
                 });
                 thread.Start();
-                thread.Join();
+                Assert.True(thread.Join(5000), "the events were not handed on");
                 Pump(() => Notices(window).Length == 1 && TitleOf(Notices(window)[0]) == "third");
                 Assert.Equal(uiThread, handledOn);
             }

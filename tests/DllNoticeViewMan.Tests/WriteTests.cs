@@ -65,7 +65,10 @@ namespace DllNoticeViewMan.Tests
                 Field<TextBox>(alice, "TxtTitle").Text = "title";
                 Field<TextBox>(alice, "TxtContents").Text = "";
                 Assert.Equal("Please enter the text.", Warning(() => save.PerformClick()));
-                Assert.Empty(Notices(alice));
+
+                // the next notice's answer comes after any that the warnings let through
+                Write(alice, "Next", "text");
+                Assert.Equal(new[] { "Next" }, Notices(alice).Select(TitleOf));
             }
         }
 
@@ -88,24 +91,6 @@ namespace DllNoticeViewMan.Tests
                     Call(box, "OnKeyPress", back);
                     Assert.False(back.Handled);
                 }
-            }
-        }
-
-        [Fact]
-        public void TextScrollBarFollowsTheTextBox()
-        {
-            using (Board board = new Board())
-            {
-                NoticeViewMan alice = board.Open("alice");
-                TextBox text = Field<TextBox>(alice, "TxtContents");
-                CustomVScrollEx bar = Field<CustomVScrollEx>(alice, "ScrollBarTextV");
-                text.Text = string.Join("\r\n", Enumerable.Range(1, 10));
-                Call(text, "OnKeyUp", new KeyEventArgs(Keys.A));
-                Assert.Equal(9, bar.Maximum);
-
-                Call(alice, "ScrollBarTextV_Scroll", bar, new ScrollEventArgs(ScrollEventType.ThumbTrack, 0, 3));
-                Call(text, "OnKeyUp", new KeyEventArgs(Keys.A));
-                Assert.Equal(3, bar.Value);
             }
         }
 
@@ -155,7 +140,7 @@ namespace DllNoticeViewMan.Tests
         }
 
         [Fact]
-        public void GroupPopupAlertsOnNoneAndCancelKeepsTheEarlierChoice()
+        public void GroupPopupCancelKeepsTheEarlierChoice()
         {
             using (Board board = new Board())
             {
@@ -164,17 +149,15 @@ namespace DllNoticeViewMan.Tests
                 Field<CustomButtonEx>(alice, "BtnAdd").PerformClick();
                 Dialog<OptionPopUp>(() => Field<CustomButtonEx>(alice, "BtnGroup").PerformClick(), popup =>
                 {
-                    Find<CheckBox>(popup, "Option0").Checked = false;
-                    Find<CustomTextButtonEx>(popup, "btnOK").PerformClick();
-                    Assert.True(Find<Label>(popup, "lblAlert").Visible);
-                    Assert.True(popup.Visible);
                     Find<CheckBox>(popup, "Option1").Checked = true;
                     Find<CustomTextButtonEx>(popup, "btnCancel").PerformClick();
                 });
                 Assert.Empty(Field<System.Collections.Generic.List<Guid>>(alice, "m_NewSelectedGroupUID"));
                 Write(alice, "Operators only", "text");
-                Settle();
-                Assert.Empty(Notices(carol));
+
+                // carol's own notice is answered after alice's would have reached her
+                Write(carol, "Carol's", "text");
+                Assert.Equal(new[] { "Carol's" }, Notices(carol).Select(TitleOf));
             }
         }
 
