@@ -62,8 +62,8 @@ namespace DllNoticeViewMan.Tests
             }
         }
 
-        /// <summary>Runs the UI thread's messages for a while, so queued answers and events arrive.</summary>
-        public static void Settle(int ms = 300)
+        /// <summary>Runs the UI thread's messages for a while, so that what a click posts on it is handled.</summary>
+        public static void Settle(int ms)
         {
             Stopwatch watch = Stopwatch.StartNew();
             while (watch.ElapsedMilliseconds < ms)
