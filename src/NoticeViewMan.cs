@@ -287,6 +287,7 @@ namespace DllNoticeViewMan
                 case REQ_TYPE.REQ_TYPE_ANNOUNCEMENT:
                     if (ResObj.m_nResCode == RES_TYPE.RES_NODATA_ERROR)
                     {
+                        isMonthRequest = false;
                             this.ShowOneBtnForm(m_Strings.strWARNING, CommonMessageForms.MSG_IMAGE_TYPE.MSG_WARNING,
                                         this, this, m_CommonLanguage.GetText("IDS_CMS_NODATA"));
                         return RET_VALUE.RET_SUCCESS;

@@ -350,6 +350,7 @@ namespace DllNoticeViewMan.Popup
 			// does not, and the size must stay the designer's until then.
 			if (!this.Visible) return;
 
+			int iBottomHeight = this.FormBottom.Height;
 			if (lblAlert.Visible)
 			{
 				this.FormBottom.Height = 64;
@@ -360,7 +361,7 @@ namespace DllNoticeViewMan.Popup
 			}
 
 			// Example: with the alert shown, the form grows by 20 pixels (64 - 44).
-			this.Height = OptionContainer.Height + titleBar.Height + FormBottom.Height;
+			this.Height += this.FormBottom.Height - iBottomHeight;
 		}
 
 		private void OptionPopUp_Load(object sender, System.EventArgs e)

@@ -1,8 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using CommonCustomControlLib;
+using CommonLib;
+using CommonLib.IManager;
 using DllNoticeViewMan.Popup;
 using Xunit;
 using static DllNoticeViewMan.Tests.Board;
@@ -104,6 +107,28 @@ namespace DllNoticeViewMan.Tests
                 Pump(() => panel.combo_Year1.GetSelectedItemText() == (DateTime.Now.Year + 1).ToString() && unmarked());
                 Assert.Equal(DateTime.Now.Month.ToString(), panel.combo_Month1.GetSelectedItemText());
                 Assert.True(calendar.Visible);
+            }
+        }
+
+        [Fact]
+        public void NoDataForTheMonthLeavesTheNextDayToTheList()
+        {
+            using (Board board = new Board())
+            {
+                NoticeViewMan alice = board.Open("alice");
+                CalendarForm calendar = Field<CalendarForm>(alice, "CalForm");
+
+                // the month's request goes unanswered until the test answers it as a server with no data
+                List<IManInputSink> sinks = new List<IManInputSink>(alice.m_lstInputSink);
+                alice.m_lstInputSink.Clear();
+                Field<CustomButtonEx>(alice, "BtnCalendar").PerformClick();
+                alice.m_lstInputSink.AddRange(sinks);
+                RequestObj noData = new RequestObj { m_nCommand = REQ_TYPE.REQ_TYPE_ANNOUNCEMENT, m_nResCode = RES_TYPE.RES_NODATA_ERROR };
+                Assert.Equal("No data found.", Warning(() => alice.OnResponse(noData)));
+
+                Field<CustomButtonEx>(alice, "BtnNext").PerformClick();
+                WaitForList(alice);
+                Assert.False(calendar.Visible);
             }
         }
 

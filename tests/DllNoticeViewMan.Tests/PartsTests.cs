@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using CommonCustomControlLib;
 using CommonLib.Control;
 using DllNoticeViewMan.CustomControl;
 using DllNoticeViewMan.Popup;
@@ -11,7 +12,7 @@ using static DllNoticeViewMan.Tests.Board;
 
 namespace DllNoticeViewMan.Tests
 {
-    /// <summary>The rules of the window's own parts: the list entry and the calendar panel.</summary>
+    /// <summary>The rules of the window's own parts: the list entry, the calendar panel and the group pop-up.</summary>
     public class PartsTests
     {
         [Fact]
@@ -50,6 +51,23 @@ namespace DllNoticeViewMan.Tests
 
                 Click(days.First(l => l.BackColor == Color.Transparent));
                 Assert.Null(clicked);
+            }
+        }
+
+        [Fact]
+        public void GroupPopupWithNothingTickedStaysOpenAndGrowsForItsAlert()
+        {
+            using (OptionPopUp popup = new OptionPopUp(new[] { "Operators", "Managers" }, Screen.PrimaryScreen, null))
+            {
+                Dialog<OptionPopUp>(() => popup.ShowDialog(), shown =>
+                {
+                    int height = shown.Height;
+                    Find<CustomTextButtonEx>(shown, "btnOK").PerformClick();
+                    Assert.True(Find<Label>(shown, "lblAlert").Visible);
+                    Assert.Equal(height + 20, shown.Height);
+                    Assert.Equal(DialogResult.None, shown.DialogResult);
+                    shown.Close();
+                });
             }
         }
     }
