@@ -524,27 +524,25 @@ namespace DllNoticeViewMan
 
         private void btnNewNumer_Paint(object sender, PaintEventArgs e)
         {
-            using (Graphics graphics = e.Graphics)
+            Graphics graphics = e.Graphics;
+            using (Font font = new Font("Tahoma", 8.0f, FontStyle.Regular, GraphicsUnit.Point))
             {
                 if (btnNewNumer.Visible)
                 {
                     if (m_NewAnnouncementInfoList.Count > 99)
                     {
                         graphics.DrawString("+"+m_NewAnnouncementInfoList.Count.ToString(),
-                            new Font("Tahoma", 8.0f, FontStyle.Regular, GraphicsUnit.Point),
-                            System.Drawing.Brushes.White, new Point(0, 2));
+                            font, System.Drawing.Brushes.White, new Point(0, 2));
                     }
                     else if (m_NewAnnouncementInfoList.Count > 9)
                     {
                         graphics.DrawString(m_NewAnnouncementInfoList.Count.ToString(),
-                            new Font("Tahoma", 8.0f, FontStyle.Regular, GraphicsUnit.Point),
-                            System.Drawing.Brushes.White, new Point(2, 2));
+                            font, System.Drawing.Brushes.White, new Point(2, 2));
                     }
                     else
                     {
                         graphics.DrawString(m_NewAnnouncementInfoList.Count.ToString(),
-                            new Font("Tahoma", 8.0f, FontStyle.Regular, GraphicsUnit.Point),
-                            System.Drawing.Brushes.White, new Point(4, 2));
+                            font, System.Drawing.Brushes.White, new Point(4, 2));
                     }
                 }
             }
@@ -692,7 +690,7 @@ namespace DllNoticeViewMan
                 this.m_Strings.strEMPTYSUBJECT = m_CommonLanguage.GetText("IDS_CMS_MSG_EMPTY_SUBJECT");
                 this.m_Strings.strEMPTYCONTENTS = m_CommonLanguage.GetText("IDS_CMS_NOTICE_INPUT_CONTENTS");
                 this.m_Strings.strEMPTYSEARCHKEY = m_CommonLanguage.GetText("IDS_CMS_NOTICE_INPUT_KEYWORD");
-                this.m_Strings.strNOSEARCHRESULT = m_CommonLanguage.GetText("IDS_CMS_ NO_SEARCH_RESULT");
+                this.m_Strings.strNOSEARCHRESULT = m_CommonLanguage.GetText("IDS_CMS_NO_SEARCH_RESULT");
 
 
                 BtnToday.ToolTipText = m_Strings.strTODAY;
@@ -711,13 +709,16 @@ namespace DllNoticeViewMan
 
                 Bitmap bit = new Bitmap(118, 15);
                 using (Graphics grp = Graphics.FromImage(bit))
+                using (Font font = new Font("Tahoma", 8, FontStyle.Bold))
                 {
                     RectangleF rectF = new RectangleF(0, 0, 118, 15);
-                    grp.DrawString(m_Strings.strNOTICE, new Font("Tahoma", 8, FontStyle.Bold), System.Drawing.Brushes.White, rectF);
+                    grp.DrawString(m_Strings.strNOTICE, font, System.Drawing.Brushes.White, rectF);
                     grp.Flush();
                 }
                 this.iPOLiSTitle.Width = 118;
                 this.iPOLiSTitle.Height = 15;
+                if (this.iPOLiSTitle.BackgroundImage != null)
+                    this.iPOLiSTitle.BackgroundImage.Dispose();
                 this.iPOLiSTitle.BackgroundImage = bit;
             }
         }
@@ -1117,10 +1118,12 @@ namespace DllNoticeViewMan
             if (popup.ShowDialog() == DialogResult.OK)
             {
                 selectedKeys = popup.GetOptionValues();
+                popup.Dispose();
                 return true;
             }
             else
             {
+                popup.Dispose();
                 return false;
             }
         }
@@ -1138,6 +1141,7 @@ namespace DllNoticeViewMan
                 OneBtnForm dialog = new OneBtnForm(titleText, type, oScreen, parent);
                 dialog.MessageText = message;
                 dialog.ShowDialog();
+                dialog.Dispose();
             }
         }
         #endregion

@@ -187,13 +187,14 @@ namespace DllNoticeViewMan.Popup
 		}
 
 		/// <summary>
-		/// Runs when the form is shown, so BtnOKText and BtnCancelText set after construction still
-		/// replace the designer captions.
+		/// Runs when the form is shown, so BtnOKText, BtnCancelText and AlertText set after
+		/// construction still replace the designer texts.
 		/// </summary>
 		private void EventType_VisibleChanged(object sender, System.EventArgs e)
 		{
 			btnOK.Text = BtnOKText;
 			btnCancel.Text = BtnCancelText;
+			lblAlert.Text = AlertText;
 		}
 
 		/// <summary>
@@ -340,6 +341,7 @@ namespace DllNoticeViewMan.Popup
 
 			penUpper.Dispose();
 			penLower.Dispose();
+			penScrollLine.Dispose();
 			sbUpper.Dispose();
 			sbLower.Dispose();
 		}
