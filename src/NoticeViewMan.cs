@@ -1052,12 +1052,10 @@ namespace DllNoticeViewMan
 
         private void ScrollBarTextV_Scroll(object sender, ScrollEventArgs e)
         {
-            int oldPosition;
-            oldPosition = GetScrollPos(TxtContents.Handle, SB_VERT);
+            int oldPosition = GetScrollPos(TxtContents.Handle, SB_VERT);
 
             SetScrollPos(TxtContents.Handle, SB_VERT, e.NewValue, true);
-            int deltaY;
-            deltaY = oldPosition - e.NewValue;
+            int deltaY = oldPosition - e.NewValue;
             SendMessage(TxtContents.Handle, EM_LINESCROLL, 0, -deltaY);
         }
 
@@ -1347,7 +1345,7 @@ namespace DllNoticeViewMan
             DateTime oUnixTime = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
             DateTime oUtcTime = localDateTime.ToUniversalTime();
             TimeSpan diff = oUtcTime - oUnixTime;
-            return Convert.ToDouble(diff.TotalMilliseconds);
+            return diff.TotalMilliseconds;
         }
 
         public static DateTime ConvertUnixTimeMiliSecondsToLocalDateTime(double unixTimeMiliSeconds)
@@ -1406,7 +1404,7 @@ namespace DllNoticeViewMan
             }
             IntPtr MinPos = new IntPtr();
             IntPtr MaxPos = new IntPtr();
-            CommonLib.Win32API.GetScrollRange(TxtContents.Handle, 1, ref MinPos, ref MaxPos);
+            CommonLib.Win32API.GetScrollRange(TxtContents.Handle, SB_VERT, ref MinPos, ref MaxPos);
             ScrollBarTextV.Maximum = MaxPos.ToInt32();
             int updatedPos = GetScrollPos(TxtContents.Handle, SB_VERT);
             ScrollBarTextV.Value = updatedPos;
