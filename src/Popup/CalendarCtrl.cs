@@ -98,7 +98,7 @@ namespace DllNoticeViewMan.Popup
             // Builds "year-month-day" from the two combo boxes and the label text, e.g.
             // "2014-3-7", so that it can be parsed below.
             string date = string.Format(@"{0}-{1}-{2}", m_calendarPanel.combo_Year1.GetSelectedItemText(),
-                m_calendarPanel.combo_Month1.GetSelectedItemText(), label_date.Text.ToString());
+                m_calendarPanel.combo_Month1.GetSelectedItemText(), label_date.Text);
             // DateTime.Parse throws FormatException if the combo text or label text does not form
             // a valid date.
             DateTime clickDate = DateTime.Parse(date);	// 클릭된 날짜.

@@ -152,10 +152,9 @@ namespace DllNoticeViewMan.Popup
                     return;
 
                 // LParam : The handle to the window to be activated should be in the LPARAM. 
-                bool activating = ((int)m.WParam == 0 /* WA_INACTIVE */);
-                // A WParam of 0 means this form is being deactivated, even though the flag is
-                // named "activating"; the pop-up then hides and is not disposed.
-                if (activating)
+                bool deactivating = ((int)m.WParam == 0 /* WA_INACTIVE */);
+                // On deactivation the pop-up hides and is not disposed.
+                if (deactivating)
                 {
                     this.Hide();
                 }

@@ -190,7 +190,7 @@ namespace DllNoticeViewMan.Popup
 		/// Runs when the form is shown, so BtnOKText, BtnCancelText and AlertText set after
 		/// construction still replace the designer texts.
 		/// </summary>
-		private void EventType_VisibleChanged(object sender, System.EventArgs e)
+		private void OptionPopUp_VisibleChanged(object sender, System.EventArgs e)
 		{
 			btnOK.Text = BtnOKText;
 			btnCancel.Text = BtnCancelText;
@@ -656,7 +656,7 @@ namespace DllNoticeViewMan.Popup
             this.ShowIcon = false;
             this.TopMost = true;
             this.Load += new System.EventHandler(this.OptionPopUp_Load);
-            this.VisibleChanged += new System.EventHandler(this.EventType_VisibleChanged);
+            this.VisibleChanged += new System.EventHandler(this.OptionPopUp_VisibleChanged);
             this.Paint += new System.Windows.Forms.PaintEventHandler(this.OptionPopUp_Paint);
             this.Controls.SetChildIndex(this.FormBottom, 0);
             this.Controls.SetChildIndex(this.titleBar, 0);

@@ -168,10 +168,10 @@ namespace DllNoticeViewMan.Popup
 
             AutoScaleMode = AutoScaleMode.None;
             BackColor = System.Drawing.Color.FromArgb(143, 143, 143);
-            base.ClientSize = new System.Drawing.Size(161, 107);
+            ClientSize = new System.Drawing.Size(161, 107);
             Controls.Add(tableLayoutPanel1);
             FormBorderStyle = FormBorderStyle.None;
-            base.Name = "StatusPopup";
+            Name = "StatusPopup";
             ShowInTaskbar = false;
             Text = "StatusPopup";
             TopMost = true;
