@@ -115,20 +115,25 @@ namespace DllNoticeViewMan.Popup
 
         private Label GetDayLabel(string strDate)
         {
-            DateTime date = DateTime.ParseExact(strDate, "yyyyMMdd", CultureInfo.InvariantCulture);
+            return GetDayLabel(DateTime.ParseExact(strDate, "yyyyMMdd", CultureInfo.InvariantCulture));
+        }
+
+        /// <summary>The day's label, or null when the day is outside the shown month.</summary>
+        private Label GetDayLabel(DateTime date)
+        {
             if (date.Year != m_curMonth.Year || date.Month != m_curMonth.Month) return null;
             return m_lblDays[(int)m_curMonth.DayOfWeek + date.Day - 1];
         }
 
         private void MarkSelectedDate()
         {
-            bool shown = m_selDate.Year == m_curMonth.Year && m_selDate.Month == m_curMonth.Month;
             for (int i = 0; i < m_lblDays.Length; i++)
             {
                 m_lblDays[i].BorderStyle = BorderStyle.None;
             }
-            if (shown)
-                m_lblDays[(int)m_curMonth.DayOfWeek + m_selDate.Day - 1].BorderStyle = BorderStyle.FixedSingle;
+            Label selected = GetDayLabel(m_selDate);
+            if (selected != null)
+                selected.BorderStyle = BorderStyle.FixedSingle;
         }
 
         private void label_date_Click(object sender, EventArgs e)
